@@ -1,0 +1,12 @@
+using System;
+
+namespace MelvaVo.Extensions.Datastore.EntityFramework.Abstractions
+{
+    public abstract class SoftDeletableEntity : ISoftDeletableEntity
+    {
+        public bool IsDeleted { get; set; }
+        public string DeletedBy { get; set; }
+        public DateTime? DeletedOn { get; set; }
+
+    }
+}

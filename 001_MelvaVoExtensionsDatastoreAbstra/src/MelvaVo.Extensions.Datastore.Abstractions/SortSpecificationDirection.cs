@@ -1,0 +1,9 @@
+namespace MelvaVo.Extensions.Datastore.EntityFramework.Abstractions
+{
+    public enum SortSpecificationDirection
+    {
+        Unknown,
+        Ascending,
+        Descending
+    }
+}

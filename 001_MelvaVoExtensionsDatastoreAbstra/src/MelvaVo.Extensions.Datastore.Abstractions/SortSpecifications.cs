@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace MelvaVo.Extensions.Datastore.EntityFramework.Abstractions
+{
+
+    public class SortSpecifications<T> : List<SortSpecification<T>>
+    {
+    }
+}

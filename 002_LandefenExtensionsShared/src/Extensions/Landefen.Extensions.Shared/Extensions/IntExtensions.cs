@@ -1,0 +1,42 @@
+namespace MelvaVo.Extensions.Core.Extensions
+{
+    /// <summary>
+    /// Extension methods for Int32 values
+    /// </summary>
+    public static class IntExtensions
+    {
+        /// <summary>
+        /// Will return a value (e.g. 15th or 32nd)
+        /// </summary>
+        public static string AsOrdinal(this int value)
+        {
+            string suffix;
+
+            var lastButOneDigit = value % 10;
+            var lastButTwoDigit = (value % 100) / 10;
+
+            switch (lastButOneDigit)
+            {
+                case 1:
+                    suffix = AdjustForTeens(lastButTwoDigit, "st");
+                    break;
+                case 2:
+                    suffix = AdjustForTeens(lastButTwoDigit, "nd");
+                    break;
+                case 3:
+                    suffix = AdjustForTeens(lastButTwoDigit, "rd");
+                    break;
+                default:
+                    suffix = "th";
+                    break;
+            }
+            
+            return $"{value}{suffix}";
+        }
+        
+        private static string AdjustForTeens(int lastButOneDigit, string defaultValue)
+        {
+            return lastButOneDigit == 1 ? "th" : defaultValue;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using JallaTor.Domain.SharedTypes;
+
+namespace JallaTor.Domain.DashboardAndTasksRequestsAndResponses;
+
+public class ApiGetValidUserTypesResult
+{
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace JallaTor.Domain.DashboardAndTasksRequestsAndResponses;
+
+public class TimePeriodCondition
+{
+    public DateTime StartDate { get; set; }
+    public DateTime EndDate { get; set; }
+}

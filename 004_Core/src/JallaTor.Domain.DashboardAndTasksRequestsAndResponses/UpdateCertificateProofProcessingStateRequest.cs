@@ -1,0 +1,7 @@
+namespace JallaTor.Domain.DashboardAndTasksRequestsAndResponses;
+
+public class UpdateCertificateProofProcessingStateRequest
+{
+    public ProofCertificateProcessingState ProcessingState { get; set; }
+    public string ProofCertificateIdentifier { get; set; } = default!;
+}

@@ -1,0 +1,7 @@
+using JallaTor.Domain.DashboardAndTasksRequestsAndResponses.Users;
+
+namespace JallaTor.Domain.DashboardAndTasksRequestsAndResponses;
+
+public class UserKycStatusResponse : UserKycStatus
+{
+}

@@ -1,0 +1,7 @@
+namespace JallaTor.Domain.DashboardAndTasksRequestsAndResponses.Reports;
+
+public class CheckHotwalletForPayingWeeklyReportCostResponse
+{
+    public bool IsSuffientFunds { get; set; }
+    public string ReportCost { get; set; } = default!;
+}

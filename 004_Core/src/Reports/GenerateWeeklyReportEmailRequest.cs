@@ -1,0 +1,11 @@
+namespace JallaTor.Domain.DashboardAndTasksRequestsAndResponses.Reports;
+
+public class GenerateWeeklyReportEmailRequest
+{
+    public bool IsCharged { get; set; }
+    public string To { get; set; } = default!;
+    public string ServiceAgreementName { get; set; } = default!;
+    public string DateRange { get; set; } = default!;
+    public string WeeklyReportPdfFileName { get; set; } = default!;
+    public string AbsoluteWeeklyReportPdfFilePath { get; set; } = default!;
+}

@@ -1,0 +1,7 @@
+namespace JallaTor.Domain.InternalRequestResponse
+{
+    public class EvidenceDetailsRequest
+    {
+        public DispatchSubmitRequestHeader Header { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace JallaTor.Domain.Options
+{
+    public class GatewaysOptions
+    {
+        public string ImmutableStoreMode { get; set; }
+    }
+}

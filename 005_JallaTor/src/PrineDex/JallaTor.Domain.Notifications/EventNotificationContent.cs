@@ -1,0 +1,9 @@
+namespace JallaTor.Domain.Notifications
+{
+    public class EventNotificationContent
+    {
+        public EvedentProofPlatformNotification EvedentProofPlatformNotification { get; set; }
+
+        public string Payload { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace JallaTor.Domain.Options
+{
+    public class DashboardOptions
+    {
+        public string RootUrl { get; set; }
+    }
+}

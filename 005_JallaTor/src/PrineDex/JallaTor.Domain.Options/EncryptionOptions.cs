@@ -1,0 +1,7 @@
+namespace JallaTor.Domain.Options
+{
+    public class EncryptionOptions
+    {
+        public string Key { get; set; }
+    }
+}

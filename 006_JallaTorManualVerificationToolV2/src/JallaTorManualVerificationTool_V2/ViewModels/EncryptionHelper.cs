@@ -1,0 +1,9 @@
+using System.Security.Cryptography;
+
+namespace JallaTor.ManualVerificationTool.ViewModels
+{
+    public class EncryptionHelper
+    {
+ 
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace JallaTor.ManualVerificationTool.Views
+{
+    /// <summary>
+    /// Interaction logic for SelectEvidencepage.xaml
+    /// </summary>
+    public partial class SelectEvidencePage : UserControl
+    {
+        public SelectEvidencePage()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace JallaTor.ManualVerificationTool.Views
+{
+    /// <summary>
+    /// Interaction logic for CardLabelValue.xaml
+    /// </summary>
+    public partial class CardLabelValue : UserControl
+    {
+        public CardLabelValue()
+        {
+            InitializeComponent();
+        }
+
+        public static readonly DependencyProperty LabelProperty =
+            DependencyProperty.Register("Label", typeof(string),
+            typeof(CardLabelValue), new PropertyMetadata(""));
+
+        public string Label
+        {
+            get { return (string)GetValue(LabelProperty); }
+            set { SetValue(LabelProperty, value); }
+        }
+
+        public static readonly DependencyProperty DataValueProperty =
+            DependencyProperty.Register("DataValue", typeof(string),
+            typeof(CardLabelValue), new PropertyMetadata(""));
+
+        public string DataValue
+        {
+            get { return (string)GetValue(DataValueProperty); }
+            set { SetValue(DataValueProperty, value); }
+        }
+    }
+}
