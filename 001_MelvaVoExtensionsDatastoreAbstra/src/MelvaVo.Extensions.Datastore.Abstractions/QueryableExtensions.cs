@@ -28,7 +28,7 @@ namespace MelvaVo.Extensions.Datastore.EntityFramework.Abstractions
         /// <returns>An instance of PagedList.</returns>
         public static async Task<PagedList<T>> AsPagedListAsync<T>(this IQueryable<T> source, int page, int pageSize, string description = "") where T : class
         {
-            if (source == null) return new PagedList<T>(null, page, pageSize);
+            if (source == null) return new PagedList<T>((IQueryable<T>)null, page, pageSize);
 
             source = source.AsNoTracking();
             int SourceItemCount = await source.CountAsync();
