@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using static JallaTor.Domain.DashboardAndTasksRequestsAndResponses.ProofModules;
+using JallaTor.Domain.DashboardAndTasksRequestsAndResponses.ProofModules;
 
 namespace JallaTor.Domain.DashboardAndTasksRequestsAndResponses;
 

@@ -22,7 +22,7 @@ public class ServiceAgreementRequest
     [DisplayName("Full Name")]
     public string? FullName { get; set; }
 
-    [MustBeWhenConditionMet(true, nameof(EnvironmentName),
+    [MustBeWhenConditionMet(true, nameof(Environment),
         EnvironmentName.Live, ErrorMessage = "KYC must be checked when creating a service agreement for the live environment.")]
     [DisplayName("KYC approved")]
     public bool? KycAmlApproved { get; set; }

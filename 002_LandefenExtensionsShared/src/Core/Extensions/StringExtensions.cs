@@ -386,6 +386,16 @@ namespace MelvaVo.Extensions.Core.Extensions
             return source.Length <= length ? source : source.Substring(0, length).Trim() + (suffix ?? String.Empty);
         }
 
+        /// <summary>
+        /// Splits a comma separated string into its trimmed, non-empty entries
+        /// </summary>
+        /// <param name="source">The comma separated string</param>
+        /// <returns>The list of entries</returns>
+        public static List<string> CreateListFromCommaSeparatedEntries(this string source)
+        {
+            return source.Split(',').Select(entry => entry.Trim()).Where(entry => entry.Length > 0).ToList();
+        }
+
         #endregion
 
         #region Exclusion

@@ -71,35 +71,35 @@ namespace JallaTor.Domain
         [NotMapped]
         public decimal EptCostPerWeeklyReport
         {
-            get => decimal.Parse(EptCostPerWeeklyReportAsString);
+            get => decimal.Parse(EptCostPerWeeklyReportAsString, CultureInfo.InvariantCulture);
             set => EptCostPerWeeklyReportAsString = value.ToString(CultureInfo.InvariantCulture);
         }
 
         [NotMapped]
         public decimal EptCostPerDispatchStored
         {
-            get => decimal.Parse(EptCostPerDispatchStoredAsString);
+            get => decimal.Parse(EptCostPerDispatchStoredAsString, CultureInfo.InvariantCulture);
             set => EptCostPerDispatchStoredAsString = value.ToString(CultureInfo.InvariantCulture);
         }
 
         [NotMapped]
         public decimal EptCostPerValidationProofCertificateRequest
         {
-            get => decimal.Parse(EptCostPerValidationProofCertificateRequestAsString);
+            get => decimal.Parse(EptCostPerValidationProofCertificateRequestAsString, CultureInfo.InvariantCulture);
             set => EptCostPerValidationProofCertificateRequestAsString = value.ToString(CultureInfo.InvariantCulture);
         }
 
         [NotMapped]
         public decimal EptCostPerAuditProofCertificateRequest
         {
-            get => decimal.Parse(EptCostPerAuditProofCertificateRequestAsString);
+            get => decimal.Parse(EptCostPerAuditProofCertificateRequestAsString, CultureInfo.InvariantCulture);
             set => EptCostPerAuditProofCertificateRequestAsString = value.ToString(CultureInfo.InvariantCulture);
         }
 
         [NotMapped]
         public decimal TokenRewardFactor
         {
-            get => decimal.Parse(TokenRewardFactorAsString);
+            get => decimal.Parse(TokenRewardFactorAsString, CultureInfo.InvariantCulture);
             set => TokenRewardFactorAsString = value.ToString(CultureInfo.InvariantCulture);
         }
     }

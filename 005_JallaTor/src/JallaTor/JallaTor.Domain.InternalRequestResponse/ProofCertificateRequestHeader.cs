@@ -22,7 +22,6 @@ namespace JallaTor.Domain.InternalRequestResponse
         [StringLength(40)]
         public string RequesterName { get; set; }
 
-        [StringLength(10)]
         public ProofCertificateType Type { get; set; }
 
         [StringLength(5)]

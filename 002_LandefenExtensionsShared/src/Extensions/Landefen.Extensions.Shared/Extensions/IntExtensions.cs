@@ -34,6 +34,14 @@ namespace MelvaVo.Extensions.Core.Extensions
             return $"{value}{suffix}";
         }
         
+        /// <summary>
+        /// Will return a usable page index: 1 when none or one below 1 is given
+        /// </summary>
+        public static int FormatPageIndex(this int? value)
+        {
+            return value == null || value < 1 ? 1 : value.Value;
+        }
+
         private static string AdjustForTeens(int lastButOneDigit, string defaultValue)
         {
             return lastButOneDigit == 1 ? "th" : defaultValue;

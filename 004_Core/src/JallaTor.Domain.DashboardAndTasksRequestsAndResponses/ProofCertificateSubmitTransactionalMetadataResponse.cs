@@ -1,0 +1,5 @@
+namespace JallaTor.Domain.DashboardAndTasksRequestsAndResponses;
+
+public class ProofCertificateSubmitTransactionalMetadataResponse : PdfTransactionalMetaData
+{
+}

@@ -1,0 +1,13 @@
+namespace JallaTor.Domain.Entities
+{
+    public enum ServiceAgreementDispatchType
+    {
+        FreeForm,
+        PSBT,
+        FreeFormOrPSBT
+    }
+
+    public enum ServiceAgreementStatus
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace JallaTor.Domain.HotWallet
+{
+    public class HotWalletTransactionAudit
+    {
+    }
+}

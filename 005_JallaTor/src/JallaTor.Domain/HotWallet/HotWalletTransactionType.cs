@@ -1,0 +1,14 @@
+namespace JallaTor.Domain.HotWallet
+{
+    public enum HotWalletTransactionType
+    {
+        Unknown,
+        ChargeSealCertificateCreation,
+        ChargeSealCertificateCreationRefund,
+        SendTransferFromPendingWallet,
+        ChargeValidationProofCertificateCreationRequest,
+        ChargeValidationProofCertificateCreationRequestRefund,
+        ChargeAuditProofCertificateCreationRequest,
+        ChargeAuditProofCertificateCreationRequestRefund
+    }
+}

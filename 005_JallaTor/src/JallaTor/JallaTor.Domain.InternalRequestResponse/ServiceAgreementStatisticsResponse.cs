@@ -1,0 +1,8 @@
+namespace JallaTor.Domain.InternalRequestResponse
+{
+    using JallaTor.Domain.SharedTypes;
+
+    public class ServiceAgreementStatisticsResponse : ServiceAgreementStatisticsResponseShared
+    {
+    }
+}
