@@ -36,7 +36,7 @@ public class ViewModelTests
         Receipts = new List<ReceiptSummary>
         {
             new ReceiptSummary { ReceiptIdentifier = "R-1", EvidenceSummaries = new List<EvidenceSummary> { Evidence("Weight", "12kg"), Evidence("Colour", "red", "Unmatched"), Evidence("Forged", "1kg", seal: "00") } },
-            new ReceiptSummary { ReceiptIdentifier = "R-2", EvidenceSummaries = new List<EvidenceSummary>() }
+            new ReceiptSummary { ReceiptIdentifier = "R-2", EvidenceSummaries = new List<EvidenceSummary> { Evidence("Colour", "blue", "Unmatched"), Evidence("Volume", "3l") } }
         }
     };
 
@@ -72,6 +72,14 @@ public class ViewModelTests
         Assert.Equal(new[] { "Weight", "Forged" }, viewModel.Evidence.Select(e => e.Key));
         var published = Assert.Single(chosen);
         Assert.Equal((metadata, "R-1", "Weight"), (published.Metadata, published.ReceiptIdentifier, published.EvidenceKey));
+
+        viewModel.SelectedReceipt = viewModel.Receipts[1];
+        Assert.Equal(new[] { "Volume" }, viewModel.Evidence.Select(e => e.Key));
+        viewModel.SelectedEvidence = viewModel.Evidence[0];
+        Assert.Equal(("R-2", "Volume"), (chosen[1].ReceiptIdentifier, chosen[1].EvidenceKey));
+
+        events.GetEvent<SetProofCertificateMetadataEvent>().Publish(new ProofCertificateMetadata());
+        Assert.Empty(viewModel.Evidence);
     }
 
     private static async Task WaitFor(Func<bool> condition)

@@ -20,7 +20,11 @@ namespace JallaTor.ManualVerificationTool.ViewModels
         public ReceiptSummary SelectedReceipt
         {
             get => SelectedReceiptBackingField;
-            set => SetProperty(ref SelectedReceiptBackingField, value);
+            set
+            {
+                SetProperty(ref SelectedReceiptBackingField, value);
+                Evidence = new ObservableCollection<EvidenceSummary>(value.EvidenceSummaries?.Where(e => e.MatchStatus.Equals("Matched")) ?? Enumerable.Empty<EvidenceSummary>());
+            }
         }
 
         public EvidenceSummary SelectedEvidence
