@@ -5,7 +5,7 @@ namespace MelvaVo.Extensions.Validation.Attributes
     /// <summary>
     /// When the other property equals the other value, this property must equal the required value.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Property, AllowMultiple = true)]
+    [AttributeUsage(AttributeTargets.Property)]
     public class MustBeWhenConditionMetAttribute : ValidationAttribute
     {
         public object RequiredValue { get; }

@@ -5,7 +5,7 @@ namespace MelvaVo.Extensions.Validation.Attributes
     /// <summary>
     /// When the other property equals the other value, this property must be set (a string must not be blank).
     /// </summary>
-    [AttributeUsage(AttributeTargets.Property, AllowMultiple = true)]
+    [AttributeUsage(AttributeTargets.Property)]
     public class RequiredIfOtherPropertyValueIsAttribute : ValidationAttribute
     {
         public string OtherPropertyName { get; }

@@ -20,6 +20,7 @@ public class UsageReportRequest : BaseReport
         EndDate = endDate;
         ServiceAgreementId = serviceAgreementId;
         this.ReportType = ReportType;
+        Type = ReportType;
         CompanyName = companyName;
         ThisWeekUsageStatistic = thisWeekUsageStatistic;
         PreviousWeekUsageStatistic = previousWeekUsageStatistic;

@@ -1,6 +1,7 @@
 using JallaTor.Domain;
 using JallaTor.Domain.DashboardAndTasksRequestsAndResponses;
 using JallaTor.Domain.DashboardAndTasksRequestsAndResponses.ProofModules;
+using JallaTor.Domain.DashboardAndTasksRequestsAndResponses.Reports;
 using JallaTor.Domain.HotWallet;
 using JallaTor.Domain.ProofModules;
 using JallaTor.Domain.Reports;
@@ -17,6 +18,9 @@ public class DashboardRequestTests
 
         Assert.Equal("Weekly-01 Jan 2024 - 07 Jan 2024.pdf", report.GetReportPdfFileName());
         Assert.Equal("SA-1/Weekly-01 Jan 2024 - 07 Jan 2024.pdf", report.GetAbsoluteReportPdfFileNamePath());
+
+        var usage = new UsageReportRequest(new DateTime(2024, 2, 1), new DateTime(2024, 2, 29), "SA-9", ReportType.Usage, "Company", new DashboardChartDataResponse(), new DashboardChartDataResponse());
+        Assert.Equal("SA-9/Usage-01 Feb 2024 - 29 Feb 2024.pdf", usage.GetAbsoluteReportPdfFileNamePath());
     }
 
     [Fact]

@@ -2,6 +2,7 @@ using MelvaVo.Extensions.Logging;
 using NLog;
 using NLog.Layouts;
 using NLog.Targets;
+using NLog.Targets.Wrappers;
 using Xunit;
 
 namespace Backend.Tests.MelvaVo;
@@ -31,10 +32,10 @@ public class LoggingInitialiserTests
 
         Assert.Empty(TargetsFor(LogLevel.Trace));
         Assert.Empty(TargetsFor(LogLevel.Debug));
-        Assert.Equal(new[] { "DatabaseTarget" }, TargetsFor(LogLevel.Info));
+        Assert.Equal(new[] { "AsyncTargetWrapper" }, TargetsFor(LogLevel.Info));
         Assert.Equal(new[] { "MailTarget" }, TargetsFor(LogLevel.Warn));
-        Assert.Equal(new[] { "DatabaseTarget", "MailTarget" }, TargetsFor(LogLevel.Error));
-        Assert.Equal(new[] { "DatabaseTarget", "MailTarget" }, TargetsFor(LogLevel.Fatal));
+        Assert.Equal(new[] { "AsyncTargetWrapper", "MailTarget" }, TargetsFor(LogLevel.Error));
+        Assert.Equal(new[] { "AsyncTargetWrapper", "MailTarget" }, TargetsFor(LogLevel.Fatal));
         Assert.All(LogManager.Configuration.LoggingRules, r => Assert.Single(r.Levels));
     }
 
@@ -43,7 +44,7 @@ public class LoggingInitialiserTests
     {
         LoggingInitialiser.Initiaise(Options());
 
-        var database = LogManager.Configuration.LoggingRules.SelectMany(r => r.Targets).OfType<DatabaseTarget>().First();
+        var database = LogManager.Configuration.LoggingRules.SelectMany(r => r.Targets).OfType<AsyncTargetWrapper>().Select(t => (DatabaseTarget)t.WrappedTarget).First();
         var mail = LogManager.Configuration.FindTargetByName<MailTarget>("errorEmail");
         var nothing = LogEventInfo.CreateNullEvent();
 

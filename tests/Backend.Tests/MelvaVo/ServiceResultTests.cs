@@ -39,7 +39,7 @@ public class ServiceResultTests
     public void ErrorListWithStatus_summarises_errors_and_exceptions()
     {
         Assert.Equal("Status: Success", ServiceResult<int>.Success(1).ErrorListWithStatus);
-        Assert.EndsWith("missing ", ServiceResult<int>.NotFound("missing").ErrorListWithStatus);
+        Assert.Equal("Status: NotFound Certificate PC-9 not found ", ServiceResult<int>.NotFound("Certificate PC-9 not found").ErrorListWithStatus);
 
         var result = ServiceResult<int>.FailureNoRetry(new InvalidOperationException("outer", new Exception("inner")));
         Assert.StartsWith("Status: FailureNoRetry", result.ErrorListWithStatus);

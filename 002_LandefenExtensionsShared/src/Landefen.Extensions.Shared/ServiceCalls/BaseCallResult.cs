@@ -66,7 +66,7 @@ namespace MelvaVo.Extensions.Core.ServiceCalls
             if (Status == ServiceResultStatus.Success) return "Status: Success";
 
             var sb = new StringBuilder();
-            sb.Append($"Status: {Status}");
+            sb.Append($"Status: {Status} ");
             SummarizeErrors(ref sb);
             SummarizeValidationErrors(ref sb);
             SummarizeExceptions(ref sb);

@@ -141,7 +141,7 @@ namespace MelvaVo.Extensions.Logging
 
             if ((targets).HasFlag(LevelTargets.Database))
             {
-                var rule = new LoggingRule("*", level, DatabaseTarget);
+                var rule = new LoggingRule("*", level, AsyncDatabaseTarget);
                 FilterUnwantedLevels(ref rule, level);
                 rules.Add(rule);
 
