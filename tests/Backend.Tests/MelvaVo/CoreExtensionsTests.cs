@@ -21,6 +21,8 @@ public class CoreExtensionsTests
         Assert.False("4.2".IsInteger());
         Assert.True("22nd".IsOrdinal());
         Assert.False("22".IsOrdinal());
+        Assert.True("112th".IsOrdinal());
+        Assert.False("11st".IsOrdinal());
         Assert.True("someone@example.com".IsEmailAddress());
         Assert.False("someone@example".IsEmailAddress());
         Assert.False(((string)null).IsEmailAddress());
@@ -43,6 +45,7 @@ public class CoreExtensionsTests
         Assert.Equal("proof certificate", "proof_certificate".AddSpaceBetweenWords());
         Assert.Equal("Hello...", "Hello World".Truncate(8, "..."));
         Assert.Equal("Hi", "Hi".Truncate(8, "..."));
+        Assert.Equal("Hello World", "Hello World".Truncate(11, "..."));
         Assert.Equal("12******90", " 1234567890 ".Obfusticate(2, 2));
         Assert.Equal("***", "abc".Obfusticate(2, 2));
         Assert.Equal(string.Empty, ((string)null).Obfusticate(2, 2));
@@ -55,6 +58,8 @@ public class CoreExtensionsTests
         Assert.Equal(7, " ".SafeConvert(7));
         Assert.Equal(12.5m, SafeConvert.Convert("12.5", 0m));
         Assert.Equal(3, SafeConvert.Convert<int>(null, 3));
+        Assert.Equal(5, "abc".SafeConvert(5));
+        Assert.Equal(5, SafeConvert.Convert("abc", 5));
         var id = Guid.NewGuid();
         Assert.Equal(id, id.ToString().ToGuid());
         Assert.Equal(Guid.Empty, "not a guid".ToGuid());

@@ -49,6 +49,18 @@ public class PagingTests
     }
 
     [Fact]
+    public void A_page_number_or_size_of_zero_falls_back_to_the_first_page_of_ten()
+    {
+        var pageZero = new PagedList<Item>(Items(25).ToList(), 0, 10);
+        Assert.Equal((1, 1, 10), (pageZero.PageNumber, pageZero.FirstItemOnPage, pageZero.Items.Count));
+
+        var sizeZero = new PagedList<Item>(Items(4), 3, 0);
+        Assert.Equal((10, 1, 1, 4), (sizeZero.PageSize, sizeZero.PageCount, sizeZero.PageNumber, sizeZero.Items.Count));
+
+        Assert.Equal(1, new ExtendedPagedList<Item, string>(Items(15), 0, 10, 15, "extra").PageNumber);
+    }
+
+    [Fact]
     public void ExtendedPagedList_pages_and_keeps_its_extension()
     {
         var page = new ExtendedPagedList<Item, string>(Items(15), 2, 10, 15, "extra");

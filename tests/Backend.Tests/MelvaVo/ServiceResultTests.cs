@@ -49,13 +49,14 @@ public class ServiceResultTests
     }
 
     [Fact]
-    public void CommitResult_FailureNoRetry_chains_inner_exception_messages()
+    public void CommitResult_failures_chain_inner_exception_messages_and_keep_the_exception()
     {
-        var inner = new Exception("deadlock");
-        var result = new CommitResult().FailureNoRetry(new Exception("save failed", new Exception("update failed", inner)));
+        var failure = new Exception("save failed", new Exception("update failed", new Exception("deadlock")));
+        var result = new CommitResult().FailureNoRetry(failure);
 
         Assert.Equal(ServiceResultStatus.FailureNoRetry, result.Status);
         Assert.Equal("save failed => update failed => deadlock", result.SummaryDescription);
-        Assert.Same(inner, result.Exception);
+        Assert.Same(failure, result.Exception);
+        Assert.True(new CommitResult().FailureRetryPossible(new TimeoutException("timeout")).HasException);
     }
 }

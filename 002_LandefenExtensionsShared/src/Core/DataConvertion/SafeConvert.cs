@@ -24,7 +24,14 @@ namespace MelvaVo.Extensions.Core.DataConvertion
             if (!converter.CanConvertFrom(StringType))
                 return defaultValue;
 
-            return (T)converter.ConvertFromString(source.ToString());
+            try
+            {
+                return (T)converter.ConvertFromString(source.ToString());
+            }
+            catch (Exception)
+            {
+                return defaultValue;
+            }
         }
 
         private static readonly Type StringType = typeof(string);

@@ -31,7 +31,7 @@ namespace MelvaVo.Extensions.Core.Extensions
         private const string ALL_ALPHA_PLUS_SPACE = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz ";
         private const string SYMBOLIC_NAME = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789" + SYMBOL_PUNCTUATION;
         private const string EMAIL_PATTERN = @"^[a-z0-9._%+-]+@[a-z0-9.-]+\.[a-z]{2,4}$";
-        private const string ORDINAL_PATTERN = @"^[0-9]*(1st|2nd|3rd|4th|5th|6th|7th|8th|9th|0th)$";
+        private const string ORDINAL_PATTERN = @"^[0-9]*(1[1-3]th|(?<!1)(1st|2nd|3rd)|4th|5th|6th|7th|8th|9th|0th)$";
 
         #endregion
 
@@ -383,7 +383,7 @@ namespace MelvaVo.Extensions.Core.Extensions
             if (!String.IsNullOrEmpty(suffix))
                 length -= suffix.Length;
 
-            return source.Length <= length ? source : source.Substring(0, length).Trim() + (suffix ?? String.Empty);
+            return source.Length <= length + (suffix ?? String.Empty).Length ? source : source.Substring(0, length).Trim() + (suffix ?? String.Empty);
         }
 
         /// <summary>
@@ -695,7 +695,14 @@ namespace MelvaVo.Extensions.Core.Extensions
             if (!converter.CanConvertFrom(StringType))
                 return defaultValue;
 
-            return (T)converter.ConvertFromString(source);
+            try
+            {
+                return (T)converter.ConvertFromString(source);
+            }
+            catch (Exception)
+            {
+                return defaultValue;
+            }
         }
 
         /// <summary>

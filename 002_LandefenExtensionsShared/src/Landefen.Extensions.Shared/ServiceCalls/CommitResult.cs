@@ -71,11 +71,11 @@ namespace MelvaVo.Extensions.Core.ServiceCalls
         {
             var message = new StringBuilder();
             message.Append(exception.Message);
+            Exception = exception;
 
             while (exception.InnerException != null)
             {
                 exception = exception.InnerException;
-                Exception = exception;
                 message.Append($" => {exception.Message}");
             }
 
@@ -103,10 +103,10 @@ namespace MelvaVo.Extensions.Core.ServiceCalls
         {
             var message = new StringBuilder();
             message.Append(exception.Message);
+            Exception = exception;
             while (exception.InnerException != null)
             {
                 exception = exception.InnerException;
-                Exception = exception;
                 message.Append($" => {exception.Message}");
             }
 

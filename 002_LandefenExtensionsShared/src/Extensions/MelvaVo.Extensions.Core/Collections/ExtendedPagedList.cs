@@ -27,13 +27,13 @@ namespace MelvaVo.Extensions.Core.Collections
         {
             Items = new List<T>();
             //get paging params from request & assign them to the list as well
-            PageNumber = pageNumber >= 0 ? pageNumber : 1;
-            PageSize = pageSize >= 0 ? pageSize : 10;
+            PageNumber = pageNumber > 0 ? pageNumber : 1;
+            PageSize = pageSize > 0 ? pageSize : 10;
             TotalItemCount = totalCount;
             CollectionName = collectionName;
             Extension = extension;
 
-            if (TotalItemCount <= pageSize)
+            if (TotalItemCount <= PageSize)
                 PageNumber = 1;
 
             //populate list
@@ -58,13 +58,13 @@ namespace MelvaVo.Extensions.Core.Collections
         {
             Items = new List<T>();
             //get paging params from request & assign them to the list as well
-            PageNumber = pageNumber >= 0 ? pageNumber : 1;
-            PageSize = pageSize >= 0 ? pageSize : 10;
+            PageNumber = pageNumber > 0 ? pageNumber : 1;
+            PageSize = pageSize > 0 ? pageSize : 10;
             TotalItemCount = source != null ? source.Count() : 0;
             CollectionName = collectionName;
             Extension = extension;
 
-            if (TotalItemCount <= pageSize)
+            if (TotalItemCount <= PageSize)
                 PageNumber = 1;
 
             //populate list

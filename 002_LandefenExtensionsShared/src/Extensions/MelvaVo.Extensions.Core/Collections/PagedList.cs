@@ -36,12 +36,12 @@ namespace MelvaVo.Extensions.Core.Collections
         {
             Items = new List<T>();
             //get paging params from request & assign them to the list as well
-            PageNumber = pageNumber >= 0 ? pageNumber : 1;
-            PageSize = pageSize >= 0 ? pageSize : 10;
+            PageNumber = pageNumber > 0 ? pageNumber : 1;
+            PageSize = pageSize > 0 ? pageSize : 10;
             TotalItemCount = totalCount;
             CollectionName = collectionName;
 
-            if (TotalItemCount <= pageSize)
+            if (TotalItemCount <= PageSize)
                 PageNumber = 1;
 
             //populate list
@@ -65,12 +65,12 @@ namespace MelvaVo.Extensions.Core.Collections
         {
             Items = new List<T>();
             //get paging params from request & assign them to the list as well
-            PageNumber = pageNumber >= 0 ? pageNumber : 1;
-            PageSize = pageSize >= 0 ? pageSize : 10;
+            PageNumber = pageNumber > 0 ? pageNumber : 1;
+            PageSize = pageSize > 0 ? pageSize : 10;
 			TotalItemCount = source != null ? source.Count() : 0;
             CollectionName = collectionName;
 
-            if (TotalItemCount <= pageSize)
+            if (TotalItemCount <= PageSize)
 				PageNumber = 1;
 
             //populate list
@@ -93,12 +93,12 @@ namespace MelvaVo.Extensions.Core.Collections
         public PagedList(List<T> source, int pageNumber, int pageSize, string collectionName = "")
 		{
 			Items = new List<T>(); //get paging params from request & assign them to the list as well
-			PageNumber = pageNumber >= 0 ? pageNumber : 1;
-			PageSize = pageSize >= 0 ? pageSize : 10; 
+			PageNumber = pageNumber > 0 ? pageNumber : 1;
+			PageSize = pageSize > 0 ? pageSize : 10; 
 			TotalItemCount = source != null ? source.Count : 0;
             CollectionName = collectionName;
 
-			if (TotalItemCount <= pageSize)
+			if (TotalItemCount <= PageSize)
 				PageNumber = 1;
 
 			//populate list
