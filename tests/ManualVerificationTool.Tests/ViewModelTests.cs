@@ -128,6 +128,35 @@ public class ViewModelTests
         Assert.StartsWith("Reading transaction 0x01 from Private chain failed", Assert.Single(messages));
     }
 
+    private class HeldReader : IBlockChainReaderService
+    {
+        public List<TaskCompletionSource<string?>> Reads { get; } = new List<TaskCompletionSource<string?>>();
+
+        public Task<string?> GetTransactionInputAsync(string targetUrl, string transactionHash)
+        {
+            var read = new TaskCompletionSource<string?>();
+            lock (Reads) Reads.Add(read);
+            return read.Task;
+        }
+    }
+
+    [Fact]
+    public async Task ShowBlockchainDataPage_keeps_a_slower_earlier_read_off_the_chosen_evidence()
+    {
+        var events = new EventAggregator();
+        var reader = new HeldReader();
+        var viewModel = new ShowBlockchainDataPageViewModel(events, reader, new HashGeneratorFactory());
+
+        events.GetEvent<EvidenceChosenEvent>().Publish(new ChosenEvidence(Metadata(), "R-1", "Weight"));
+        events.GetEvent<EvidenceChosenEvent>().Publish(new ChosenEvidence(Metadata(), "R-2", "Volume"));
+        reader.Reads[1].SetResult("0xvolume");
+        await WaitFor(() => viewModel.PrivateTransactionInput == "0xvolume");
+        reader.Reads[0].SetResult("0xweight");
+        await WaitFor(() => reader.Reads.Count == 4);
+
+        Assert.Equal(("Volume", "0xvolume"), (viewModel.EvidenceKey, viewModel.PrivateTransactionInput));
+    }
+
     private class RecordingRegionManager : IRegionManager
     {
         public List<string> Navigations { get; } = new List<string>();

@@ -26,6 +26,7 @@ namespace JallaTor.ManualVerificationTool.ViewModels
         private string? PublicChainNameBackingField;
         private string? PublicTransactionHashBackingField;
         private string? PublicTransactionInputBackingField;
+        private ChosenEvidence? ShownEvidence;
 
         public ShowBlockchainDataPageViewModel(IEventAggregator eventAggregator, IBlockChainReaderService blockChainReaderService, IHashGeneratorFactory hashGeneratorFactory)
         {
@@ -84,9 +85,12 @@ namespace JallaTor.ManualVerificationTool.ViewModels
             PublicTransactionHash = evidence.PublicBlockchainTransactionHash;
             PrivateTransactionInput = null;
             PublicTransactionInput = null;
+            ShownEvidence = chosen;
 
-            PrivateTransactionInput = await ReadTransactionInputAsync(metadata, evidence.PrivateBlockchainName, evidence.PrivateBlockchainTransactionHash);
-            PublicTransactionInput = await ReadTransactionInputAsync(metadata, evidence.PublicBlockchainName, evidence.PublicBlockchainTransactionHash);
+            var privateInput = await ReadTransactionInputAsync(metadata, evidence.PrivateBlockchainName, evidence.PrivateBlockchainTransactionHash);
+            if (ShownEvidence == chosen) PrivateTransactionInput = privateInput;
+            var publicInput = await ReadTransactionInputAsync(metadata, evidence.PublicBlockchainName, evidence.PublicBlockchainTransactionHash);
+            if (ShownEvidence == chosen) PublicTransactionInput = publicInput;
         }
 
         private async Task<string?> ReadTransactionInputAsync(ProofCertificateMetadata metadata, string chainName, string transactionHash)
