@@ -102,7 +102,7 @@ namespace MelvaVo.Extensions.Logging
             #region Email Target
             EmailTarget = new MailTarget()
             {
-                Subject = "${level} - ${machinename} - ${pad:padding=-200:fixedLength=true:inner=${message}",
+                Subject = "${level} - ${machinename} - ${pad:padding=-200:fixedLength=true:inner=${message}}",
                 Layout = "Location:${newline}${logger}${newline}${newline}Message:${newline}${message}" +
                          "${newline}${newline}Exception:${newline}${exception:format=ToString,StackTrace:maxInnerExceptionLevel=99:innerFormat=shortType,message,method}" +
                          "${newline}${newline}Stacktrace:${newline}${stacktrace}" +
