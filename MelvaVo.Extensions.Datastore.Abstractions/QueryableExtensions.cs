@@ -31,11 +31,7 @@ namespace MelvaVo.Extensions.Datastore.EntityFramework.Abstractions
             if (source == null) return new PagedList<T>((IQueryable<T>)null, page, pageSize);
 
             source = source.AsNoTracking();
-            int SourceItemCount = await source.CountAsync();
-
-            PagedList<T> Result = new PagedList<T>(source, page, pageSize, SourceItemCount);
-
-            return Result;
+            return new PagedList<T>(source, page, pageSize, await source.CountAsync());
         }
         /// <summary>Utility extension method to convert a queryable collection (i.e. IQueryable) into a (client side) extended paged list (i.e. ExtendedPagedList). Supports asynchronous execution.</summary>
         /// <typeparam name="TPayload">The type to ensure the list payload.</typeparam>
@@ -51,9 +47,7 @@ namespace MelvaVo.Extensions.Datastore.EntityFramework.Abstractions
         {
             if (source == null) return new ExtendedPagedList<TPayload, TExtension>(null, page, pageSize, null, default);
             source = source.AsNoTracking();
-            int SourceItemCount = await source.CountAsync();
-            ExtendedPagedList<TPayload, TExtension> Result = new ExtendedPagedList<TPayload, TExtension>(source, page, pageSize, SourceItemCount, extension);
-            return Result;
+            return new ExtendedPagedList<TPayload, TExtension>(source, page, pageSize, await source.CountAsync(), extension);
         }
     }
 }
