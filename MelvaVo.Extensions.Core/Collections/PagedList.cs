@@ -10,7 +10,7 @@ namespace MelvaVo.Extensions.Core.Collections
         public int PageNumber { get; set; }
         public int PageSize { get; set; }
         public int TotalItemCount { get; set; }
-        public int PageCount { get => this.TotalItemCount > 0 ? (int)Math.Ceiling((double)TotalItemCount / (double)PageSize) : 0; }
+        public int PageCount { get => this.TotalItemCount > 0 ? (int)Math.Ceiling((double)TotalItemCount / PageSize) : 0; }
         public bool HasPreviousPage { get => this.PageNumber > 1;  }
         public bool HasNextPage { get => this.PageNumber < this.PageCount; }
         public bool IsFirstPage { get => this.PageNumber == 1; }

@@ -5,17 +5,17 @@ namespace MelvaVo.Extensions.Core.Extensions
 {
     public static class EnumerableExtensions
     {
-        public static string Join(this IEnumerable <string> source)
+        public static string Join(this IEnumerable<string> source)
         {
             return Join(source, ",", string.Empty);
         }
 
-        public static string Join(this IEnumerable <string> source, string seperator)
+        public static string Join(this IEnumerable<string> source, string seperator)
         {
             return Join(source, seperator, string.Empty);
         }
 
-        public static string Join(this IEnumerable < string > source, string separator, string delimiter)
+        public static string Join(this IEnumerable<string> source, string separator, string delimiter)
         {
             if (source == null) return string.Empty;
 

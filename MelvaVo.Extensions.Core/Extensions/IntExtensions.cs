@@ -12,19 +12,19 @@ namespace MelvaVo.Extensions.Core.Extensions
         {
             string suffix;
 
-            var lastButOneDigit = value % 10;
-            var lastButTwoDigit = (value % 100) / 10;
+            var lastDigit = value % 10;
+            var lastButOneDigit = (value % 100) / 10;
 
-            switch (lastButOneDigit)
+            switch (lastDigit)
             {
                 case 1:
-                    suffix = AdjustForTeens(lastButTwoDigit, "st");
+                    suffix = AdjustForTeens(lastButOneDigit, "st");
                     break;
                 case 2:
-                    suffix = AdjustForTeens(lastButTwoDigit, "nd");
+                    suffix = AdjustForTeens(lastButOneDigit, "nd");
                     break;
                 case 3:
-                    suffix = AdjustForTeens(lastButTwoDigit, "rd");
+                    suffix = AdjustForTeens(lastButOneDigit, "rd");
                     break;
                 default:
                     suffix = "th";

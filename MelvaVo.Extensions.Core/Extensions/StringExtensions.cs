@@ -15,7 +15,7 @@ namespace MelvaVo.Extensions.Core.Extensions
     {
         #region Constants & Variables
 
-        private static readonly Regex OridinalRegex = new Regex(ORDINAL_PATTERN, RegexOptions.Compiled | RegexOptions.IgnoreCase);
+        private static readonly Regex OrdinalRegex = new Regex(ORDINAL_PATTERN, RegexOptions.Compiled | RegexOptions.IgnoreCase);
         private static readonly Regex EmailRegex = new Regex(EMAIL_PATTERN, RegexOptions.Compiled | RegexOptions.IgnoreCase);
 
         private static readonly Type StringType = typeof(string);
@@ -308,7 +308,7 @@ namespace MelvaVo.Extensions.Core.Extensions
         /// <returns>True when the string is a ordinal</returns>
         public static bool IsOrdinal(this string source)
         {
-            return !IsNullEmptyOrBlank(source) && OridinalRegex.IsMatch(source);
+            return !IsNullEmptyOrBlank(source) && OrdinalRegex.IsMatch(source);
         }
 
         /// <summary>

@@ -88,13 +88,13 @@ namespace MelvaVo.Extensions.Core.ServiceCalls
 
         private void SummarizeExceptions(ref StringBuilder result)
         {
-            var validationException = Exception;
-            if (validationException == null) return;
+            var exception = Exception;
+            if (exception == null) return;
 
-            while (validationException != null)
+            while (exception != null)
             {
-                result.Append($" { validationException.Message } ");
-                validationException = validationException.InnerException;
+                result.Append($" { exception.Message } ");
+                exception = exception.InnerException;
             }
         }
 
