@@ -16,7 +16,7 @@ namespace MelvaVo.Extensions.Logging
         private static MailTarget EmailTarget;
 
 
-        public static void Initiaise(LoggingConfigurationOptions options)
+        public static void Initialise(LoggingConfigurationOptions options)
         {
 
             AllLevels = new List<LogLevel> { LogLevel.Debug, LogLevel.Error, LogLevel.Fatal, LogLevel.Info, LogLevel.Trace, LogLevel.Warn };
@@ -139,7 +139,7 @@ namespace MelvaVo.Extensions.Logging
         {
             var rules = new List<LoggingRule>();
 
-            if ((targets).HasFlag(LevelTargets.Database))
+            if (targets.HasFlag(LevelTargets.Database))
             {
                 var rule = new LoggingRule("*", level, AsyncDatabaseTarget);
                 FilterUnwantedLevels(ref rule, level);
@@ -147,7 +147,7 @@ namespace MelvaVo.Extensions.Logging
 
             }
 
-            if ((targets).HasFlag(LevelTargets.Email))
+            if (targets.HasFlag(LevelTargets.Email))
             {
 
                 var rule = new LoggingRule("*", level, EmailTarget);

@@ -26,9 +26,9 @@ public class LoggingInitialiserTests
         LogManager.Configuration.LoggingRules.Where(r => r.IsLoggingEnabledForLevel(level)).SelectMany(r => r.Targets).Select(t => t.GetType().Name);
 
     [Fact]
-    public void Initiaise_routes_each_level_to_the_targets_its_options_name()
+    public void Initialise_routes_each_level_to_the_targets_its_options_name()
     {
-        LoggingInitialiser.Initiaise(Options());
+        LoggingInitialiser.Initialise(Options());
 
         Assert.Empty(TargetsFor(LogLevel.Trace));
         Assert.Empty(TargetsFor(LogLevel.Debug));
@@ -40,9 +40,9 @@ public class LoggingInitialiserTests
     }
 
     [Fact]
-    public void Initiaise_builds_the_insert_and_the_mail_sender_from_the_options()
+    public void Initialise_builds_the_insert_and_the_mail_sender_from_the_options()
     {
-        LoggingInitialiser.Initiaise(Options());
+        LoggingInitialiser.Initialise(Options());
 
         var database = LogManager.Configuration.LoggingRules.SelectMany(r => r.Targets).OfType<AsyncTargetWrapper>().Select(t => (DatabaseTarget)t.WrappedTarget).First();
         var mail = LogManager.Configuration.FindTargetByName<MailTarget>("errorEmail");
