@@ -1,7 +1,5 @@
 using System.Text.Json.Serialization;
 using Newtonsoft.Json;
-using JsonIgnore = System.Text.Json.Serialization.JsonIgnoreAttribute;
-using JsonIgnoreAttribute = System.Text.Json.Serialization.JsonIgnoreAttribute;
 
 namespace JallaTor.Domain.DashboardAndTasksRequestsAndResponses;
 

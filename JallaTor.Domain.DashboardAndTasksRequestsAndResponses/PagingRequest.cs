@@ -11,7 +11,7 @@ public class PagingRequest
     public PagingRequest(int? pageIndex, string searchTerm, string startDate, string endDate, StartDateBasis startDateBasis = StartDateBasis.Forever)
     {
         PageIndex = pageIndex.FormatPageIndex();
-        PageSize = 10;
+        PageSize = SystemConstants.DEFAULT_PAGE_SIZE;
         SearchTerm = !string.IsNullOrWhiteSpace(searchTerm) ? searchTerm.Trim() : null;
         StartDateBasis = startDateBasis;
 
@@ -32,7 +32,6 @@ public class PagingRequest
         if (string.IsNullOrWhiteSpace(dateAndTime))
             return null;
 
-        var result = DateTime.TryParse(dateAndTime, out DateTime date);
-        return result ? date : null;
+        return DateTime.TryParse(dateAndTime, out DateTime date) ? date : null;
     }
 }

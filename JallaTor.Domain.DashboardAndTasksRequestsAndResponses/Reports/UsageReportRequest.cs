@@ -12,15 +12,15 @@ public class UsageReportRequest : BaseReport
     public DashboardChartDataResponse PreviousWeekUsageStatistic { get; private set; } = default!;
     public ReportType ReportType { get; private set; }
 
-    public UsageReportRequest(DateTime startDate, DateTime endDate, string serviceAgreementId,  ReportType ReportType, string companyName,
+    public UsageReportRequest(DateTime startDate, DateTime endDate, string serviceAgreementId,  ReportType reportType, string companyName,
         DashboardChartDataResponse thisWeekUsageStatistic, DashboardChartDataResponse previousWeekUsageStatistic)
         
     {
         StartDate = startDate;
         EndDate = endDate;
         ServiceAgreementId = serviceAgreementId;
-        this.ReportType = ReportType;
-        Type = ReportType;
+        ReportType = reportType;
+        Type = reportType;
         CompanyName = companyName;
         ThisWeekUsageStatistic = thisWeekUsageStatistic;
         PreviousWeekUsageStatistic = previousWeekUsageStatistic;

@@ -17,11 +17,11 @@ public class SummedStatistic
     }
 
     public SummedStatistic(DashboardStatisticType type, DateTime start, DateTime end,
-        List<DateValuePair<decimal>> countByDays)
+        List<DateValuePair<decimal>> summedByDays)
     {
         StatisticType = type;
         DateRangeStart = start;
         DateRangeEnd = end;
-        SummedByDays = countByDays;
+        SummedByDays = summedByDays;
     }
 }
