@@ -18,19 +18,19 @@ namespace JallaTor.Domain.InternalRequestResponse
 
         public bool ContainsDuplicateKeys()
         {
-            var keyHashSet = new List<string>();
+            var seenKeys = new List<string>();
 
             // check for duplicate keys in the Evidence collection.
             foreach (var evidenceKvp in this.Evidence)
             {
                 var key = evidenceKvp.Key;
-                if (keyHashSet.Contains(key))
+                if (seenKeys.Contains(key))
                 {
                     return true;
                 }
                 else
                 {
-                    keyHashSet.Add(key);
+                    seenKeys.Add(key);
                 }
             }
 

@@ -2,7 +2,6 @@ namespace JallaTor.Domain.ProofModules
 {
     using System;
     using MelvaVo.Extensions.Datastore.EntityFramework.Abstractions;
-    using JallaTor.Domain.ProofModules;
 
     public class ServiceAgreementProofSealBundleType : SoftDeletableConcurrentTrackedEntity
     {

@@ -56,12 +56,12 @@ namespace JallaTor.Domain.Users
 
         private ServiceAgreement GetAppropriateServiceAgreement(List<PlatformUserRole> source)
         {
-            PlatformUserRole response = source?.FirstOrDefault(ur => ur.RoleId == "SAA");
-            if (response != null) return response.RelatedServiceAgreement;
-            response = source?.FirstOrDefault(ur => ur.RoleId == "SAU");
-            if (response != null) return response.RelatedServiceAgreement;
-            response = source?.FirstOrDefault(ur => ur.RoleId == "DEV");
-            return response?.RelatedServiceAgreement;
+            PlatformUserRole userRole = source?.FirstOrDefault(ur => ur.RoleId == "SAA");
+            if (userRole != null) return userRole.RelatedServiceAgreement;
+            userRole = source?.FirstOrDefault(ur => ur.RoleId == "SAU");
+            if (userRole != null) return userRole.RelatedServiceAgreement;
+            userRole = source?.FirstOrDefault(ur => ur.RoleId == "DEV");
+            return userRole?.RelatedServiceAgreement;
         }
     }
 }
