@@ -56,32 +56,32 @@ namespace JallaTor.ManualVerificationTool.ViewModels
 
         public void DragOver(IDropInfo dropInfo)
         {
-            System.Windows.IDataObject? d = dropInfo?.Data as System.Windows.IDataObject;
-            dropInfo.Effects = (d is not null && d.GetDataPresent(System.Windows.DataFormats.FileDrop)) ?
+            System.Windows.IDataObject? dataObject = dropInfo?.Data as System.Windows.IDataObject;
+            dropInfo.Effects = (dataObject is not null && dataObject.GetDataPresent(System.Windows.DataFormats.FileDrop)) ?
                 System.Windows.DragDropEffects.Copy :
                 System.Windows.DragDropEffects.None;
         }
 
         void IDropTarget.Drop(IDropInfo dropInfo)
         {
-            System.Windows.DataObject do2 = (dropInfo?.Data as System.Windows.DataObject);
-            if (do2 is null || !do2.ContainsFileDropList())
+            System.Windows.DataObject dataObject = dropInfo?.Data as System.Windows.DataObject;
+            if (dataObject is null || !dataObject.ContainsFileDropList())
             {
                 return;
             }
 
-            if (do2.GetFileDropList().Count != 1 )
+            if (dataObject.GetFileDropList().Count != 1 )
             {
                 EventAggregator.GetEvent<SetStatusMessageEvent>().Publish("Only one proof certificate file should be used at a time");
                 return;
             }
 
             EventAggregator.GetEvent<SetStatusMessageEvent>().Publish("Loading proof certificate...");
-            string messageString = do2.GetFileDropList()[0];
-            ProofCertificateMetadata? metadata = LoadMetadataFromPdf(messageString).Result;
+            string pdfFilePath = dataObject.GetFileDropList()[0];
+            ProofCertificateMetadata? metadata = LoadMetadataFromPdf(pdfFilePath).Result;
             if (metadata is null || metadata.Receipts.Count == 0)
             {
-                EventAggregator.GetEvent<SetStatusMessageEvent>().Publish($"Failed to load Proof certificate PDF file '{ System.IO.Path.GetFileNameWithoutExtension(messageString) }'");
+                EventAggregator.GetEvent<SetStatusMessageEvent>().Publish($"Failed to load Proof certificate PDF file '{ System.IO.Path.GetFileNameWithoutExtension(pdfFilePath) }'");
             }
             else
             {
@@ -102,17 +102,16 @@ namespace JallaTor.ManualVerificationTool.ViewModels
                 {
                     // Read file data
                     byte[] pdfData = new byte[file.Length];
-                    int numBytesRead = file.Read(pdfData);
-                    if (numBytesRead < 1)
+                    if (file.Read(pdfData) < 1)
                     {
                         return null!;
                     }
 
                     // Open PDF
-                    using (PdfLoadedDocument ldoc = new PdfLoadedDocument(pdfData))
+                    using (PdfLoadedDocument loadedDocument = new PdfLoadedDocument(pdfData))
                     {
                         // Get attachment and process only know attachments
-                        var attachments = ldoc.Attachments;
+                        var attachments = loadedDocument.Attachments;
                         if (attachments is not null)
                         {
 
@@ -127,7 +126,7 @@ namespace JallaTor.ManualVerificationTool.ViewModels
                                 }
                             }
 
-                            ldoc.Close(true);
+                            loadedDocument.Close(true);
                         }
                     }
 
@@ -137,8 +136,7 @@ namespace JallaTor.ManualVerificationTool.ViewModels
                     }
 
                     // Read metadataString value into metadata structure
-                    var returnValueFromDeserializer = System.Text.Json.JsonSerializer.Deserialize<ProofCertificateMetadata>(metadataString);
-                    return returnValueFromDeserializer!;
+                    return System.Text.Json.JsonSerializer.Deserialize<ProofCertificateMetadata>(metadataString)!;
                 }
             }
             catch

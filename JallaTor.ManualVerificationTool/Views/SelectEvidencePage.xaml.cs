@@ -3,7 +3,7 @@ using System.Windows.Controls;
 namespace JallaTor.ManualVerificationTool.Views
 {
     /// <summary>
-    /// Interaction logic for SelectEvidencepage.xaml
+    /// Interaction logic for SelectEvidencePage.xaml
     /// </summary>
     public partial class SelectEvidencePage : UserControl
     {
