@@ -23,6 +23,7 @@ public class ServiceAgreementResponse : ServiceAgreementRequest
         {
             Id = request.Id,
             PrimaryUser = request.PrimaryUser,
+            FullName = request.FullName,
             KycAmlApproved = request.KycAmlApproved,
             HotWalletBalance = request.HotWalletBalance,
             Environment = request.Environment,
@@ -31,7 +32,10 @@ public class ServiceAgreementResponse : ServiceAgreementRequest
             EptCostPerDispatchStored = request.EptCostPerDispatchStored,
             EptCostPerValidationProofCertificateRequest = request.EptCostPerValidationProofCertificateRequest,
             EptCostPerAuditProofCertificateRequest = request.EptCostPerAuditProofCertificateRequest,
-            TokenRewardFactor = request.TokenRewardFactor
+            EptCostPerWeeklyReport = request.EptCostPerWeeklyReport,
+            TokenRewardFactor = request.TokenRewardFactor,
+            TokenRewardValue = request.TokenRewardValue,
+            DispatchType = request.DispatchType
         };
 
     public static ServiceAgreementResponse CreateFromServiceAgreement(ServiceAgreement serviceAgreement)

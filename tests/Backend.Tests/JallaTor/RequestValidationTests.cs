@@ -1,6 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using JallaTor.Domain;
 using JallaTor.Domain.DashboardAndTasksRequestsAndResponses;
+using JallaTor.Domain.Entities;
 using JallaTor.Domain.InternalRequestResponse;
 using JallaTor.Domain.SharedTypes;
 using JallaTor.Domain.Validators;
@@ -140,5 +141,16 @@ public class RequestValidationTests
         request.EptCostPerWeeklyReport = 0;
         Assert.False(DataAnnotationsValidator.TryValidate(request, out results));
         Assert.Equal("EptCostPerWeeklyReport", results.Single().MemberNames.Single());
+    }
+
+    [Fact]
+    public void ServiceAgreementResponse_CreateFromRequest_keeps_the_submitted_values()
+    {
+        var request = AgreementRequest(EnvironmentName.Live, true);
+        request.DispatchType = ServiceAgreementDispatchType.PSBT;
+
+        var response = ServiceAgreementResponse.CreateFromRequest(request);
+
+        Assert.Equal(("saa@example.com", "Ada", "Acme", 1m, "1", ServiceAgreementDispatchType.PSBT), (response.PrimaryUser, response.FullName, response.CompanyName, response.EptCostPerWeeklyReport, response.TokenRewardValue, response.DispatchType));
     }
 }
