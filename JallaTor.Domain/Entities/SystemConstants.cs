@@ -4,7 +4,7 @@ namespace JallaTor.Domain
 {
     public static class SystemConstants
     {
-        public static readonly DateTime EVIDENT_PLATFORM_EPOCH_START = new DateTime(2018, 01, 01).ToUniversalTime();
+        public static readonly DateTime EVIDENT_PLATFORM_EPOCH_START = new DateTime(2018, 01, 01, 0, 0, 0, DateTimeKind.Utc);
         public const int DEFAULT_MINIMUM_BATCH_SIZE = 4;
         public const int DEFAULT_MAXIMUM_LATENCY = 1;
 

@@ -13,9 +13,9 @@ namespace JallaTor.Domain.Users
 
         public UserDetails(List<PlatformUserRole> source)
         {
-            if (source == null) { return; }
-
             Roles = new List<PlatformRole>();
+
+            if (source == null) { return; }
 
             PlatformUserRole userRole = source.FirstOrDefault();
             if (userRole == null) { return; }

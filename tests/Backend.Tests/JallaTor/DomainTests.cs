@@ -104,6 +104,7 @@ public class DomainTests
 
         Assert.Equal("SA-SAU", new UserDetails(new List<PlatformUserRole> { Role(user, "DEV", "SA-DEV"), Role(user, "SAU", "SA-SAU") }).RelatedServiceAgreement.Id);
         Assert.Equal("SA-DEV", new UserDetails(new List<PlatformUserRole> { Role(user, "DEV", "SA-DEV") }).RelatedServiceAgreement.Id);
+        Assert.False(new UserDetails(null).IsServiceAgreementAdministrator());
     }
 
     [Fact]
