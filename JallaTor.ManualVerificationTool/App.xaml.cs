@@ -28,7 +28,7 @@ namespace JallaTor.ManualVerificationTool
             List<Type> types = (from x in System.Reflection.Assembly.GetExecutingAssembly().GetTypes()
                                 where typeof(IViewModelDependency).IsAssignableFrom(x) && !x.IsInterface && !x.IsAbstract
                                 select x).ToList();
-            types.ForEach(x => containerRegistry.RegisterInstance(x));
+            types.ForEach(x => containerRegistry.RegisterSingleton(x));
         }
     }
 }

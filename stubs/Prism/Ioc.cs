@@ -15,6 +15,8 @@ namespace Prism.Ioc
     {
         IContainerRegistry RegisterSingleton<TFrom, TTo>() where TTo : TFrom;
 
+        IContainerRegistry RegisterSingleton(Type type);
+
         IContainerRegistry RegisterInstance<TInterface>(TInterface instance);
     }
 
@@ -35,8 +37,18 @@ namespace Prism.Ioc
 
         public IContainerRegistry RegisterSingleton<TFrom, TTo>() where TTo : TFrom
         {
-            var instance = new Lazy<object>(() => Build(typeof(TTo)));
-            Registrations[typeof(TFrom)] = () => instance.Value;
+            return RegisterSingleton(typeof(TFrom), typeof(TTo));
+        }
+
+        public IContainerRegistry RegisterSingleton(Type type)
+        {
+            return RegisterSingleton(type, type);
+        }
+
+        private IContainerRegistry RegisterSingleton(Type from, Type to)
+        {
+            var instance = new Lazy<object>(() => Build(to));
+            Registrations[from] = () => instance.Value;
             return this;
         }
 
