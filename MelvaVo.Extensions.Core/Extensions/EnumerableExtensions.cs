@@ -20,9 +20,11 @@ namespace MelvaVo.Extensions.Core.Extensions
             if (source == null) return string.Empty;
 
             var sb = new StringBuilder();
+            var first = true;
             foreach (var s in source)
             {
-                if (sb.Length > 0) sb.Append(separator);
+                if (!first) sb.Append(separator);
+                first = false;
                 sb.AppendFormat("{0}{1}{2}", delimiter, s, delimiter);
             }
 

@@ -383,7 +383,7 @@ namespace MelvaVo.Extensions.Core.Extensions
             if (!String.IsNullOrEmpty(suffix))
                 length -= suffix.Length;
 
-            return source.Length <= length + (suffix ?? String.Empty).Length ? source : source.Substring(0, length).Trim() + (suffix ?? String.Empty);
+            return source.Length <= length + (suffix ?? String.Empty).Length ? source : source.Substring(0, Math.Max(length, 0)).Trim() + (suffix ?? String.Empty);
         }
 
         /// <summary>

@@ -46,6 +46,7 @@ public class CoreExtensionsTests
         Assert.Equal("Hello...", "Hello World".Truncate(8, "..."));
         Assert.Equal("Hi", "Hi".Truncate(8, "..."));
         Assert.Equal("Hello World", "Hello World".Truncate(11, "..."));
+        Assert.Equal("...", "Hello World".Truncate(2, "..."));
         Assert.Equal("12******90", " 1234567890 ".Obfusticate(2, 2));
         Assert.Equal("***", "abc".Obfusticate(2, 2));
         Assert.Equal(string.Empty, ((string)null).Obfusticate(2, 2));
@@ -78,6 +79,7 @@ public class CoreExtensionsTests
         Assert.Equal("four", tokeniser.LastWord);
         Assert.Equal("'one';'two,three';'four'", tokeniser.Join(";", "'"));
         Assert.Equal("a|b", new[] { "a", "b" }.Join("|"));
+        Assert.Equal(",,a", new[] { "", "", "a" }.Join());
         Assert.Equal(string.Empty, ((IEnumerable<string>)null).Join());
     }
 
